@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace TallaRo
+{
+    public class fpForm : Form
+    {
+    }
+}
