@@ -47,9 +47,7 @@ namespace TallaRo
             }
             else
             {
-                // Prepends rather than appends, so the newest text ends up at the top of the
-                // control, before everything already shown.
-                ctrl.Text = text + ctrl.Text;
+                ctrl.Text = ctrl.Text + text;
             }
         }
     }
