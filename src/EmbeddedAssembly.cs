@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
@@ -8,7 +7,7 @@ namespace TallaRo
     public static class EmbeddedAssembly
     {
         // Loaded libraries, kept under their DLL file names.
-        private static readonly Dictionary<string, Assembly> assemblies = new Dictionary<string, Assembly>(StringComparer.OrdinalIgnoreCase);
+        private static readonly Dictionary<string, Assembly> assemblies = new Dictionary<string, Assembly>();
 
         public static void Load(string resource, string fileName)
         {
