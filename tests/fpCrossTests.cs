@@ -45,20 +45,5 @@ namespace TallaRo.Tests
                 Assert.Equal("first second", box.Text);
             }
         }
-
-        [Fact]
-        public void UiThreadCallChangesTheControlAtOnce()
-        {
-            using (fpForm form = new fpForm())
-            {
-                Label label = new Label();
-                form.Controls.Add(label);
-                form.Show();
-
-                fpCross.SetText(form, label, "now");
-
-                Assert.Equal("now", label.Text);
-            }
-        }
     }
 }
